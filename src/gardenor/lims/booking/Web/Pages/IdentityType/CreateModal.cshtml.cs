@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace gardenor.lims.booking.Web.Pages.IdentityType
 {
-    public class CreateModal : bookingPage
+    public class CreateModal : bookingPageModel
     {
         private readonly IIdentityTypesAppService _IdentityTypesAppService;
 

@@ -3,7 +3,7 @@ using Microsoft.AspNetCore.Mvc;
 
 namespace gardenor.lims.booking.Web.Pages.IdentityType
 {
-    public class EditModal : bookingPage
+    public class EditModal : bookingPageModel
     {
         /// <summary>
         /// Filled on POST from the hidden text box rendered for Id.

@@ -1,16 +1,12 @@
 using System;
 using System.Threading.Tasks;
-using gardenor.lims.booking.Domain.Shared.Enums;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.Extensions.Localization;
 using Volo.Abp.Content;
 using gardenor.lims.booking.Localization;
 using Microsoft.AspNetCore.Mvc.ModelBinding;
-using gardenor.lims.shared.Domain.Shared.Constants;
 using gardenor.lims.booking.ApplicationContracts.InsurancePlan;
-using gardenor.lims.shared.ApplicationContracts.FileManagement;
-using gardenor.lims.shared.ApplicationContracts.InsuranceCompany;
 using gardenor.lims.booking.Web.Pages.InsuranceCompany.InsuranceCompanyPlans.EditInsuranceCompanyPlans;
 using Newtonsoft.Json;
 
@@ -21,6 +17,8 @@ namespace gardenor.lims.booking.Web.Pages.InsuranceCompany.InsuranceCompanyPlans
     /// </summary>
     public class CreateInsuranceCompanyPlansModalModel : bookingPageModel
     {
+        private IInsurancePlanAppService InsurancePlanAppService => LazyServiceProvider.LazyGetRequiredService<IInsurancePlanAppService>();
+
         [BindProperty]
         public Guid InsuranceCompanyId { get; set; }
         /// <summary>

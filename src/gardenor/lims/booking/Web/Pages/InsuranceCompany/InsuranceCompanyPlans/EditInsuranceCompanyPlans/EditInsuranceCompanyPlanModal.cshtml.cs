@@ -6,10 +6,7 @@ using Microsoft.Extensions.Localization;
 using Volo.Abp.Content;
 using gardenor.lims.booking.Localization;
 using Microsoft.AspNetCore.Mvc.ModelBinding;
-using gardenor.lims.shared.Domain.Shared.Constants;
 using gardenor.lims.booking.ApplicationContracts.InsurancePlan;
-using gardenor.lims.shared.ApplicationContracts.FileManagement;
-using gardenor.lims.shared.ApplicationContracts.InsuranceCompany;
 
 namespace gardenor.lims.booking.Web.Pages.InsuranceCompany.InsuranceCompanyPlans.EditInsuranceCompanyPlans
 {
@@ -18,6 +15,8 @@ namespace gardenor.lims.booking.Web.Pages.InsuranceCompany.InsuranceCompanyPlans
     /// </summary>
     public class EditInsuranceCompanyPlanModalModel : bookingPageModel
     {
+        private IInsurancePlanAppService InsurancePlanAppService => LazyServiceProvider.LazyGetRequiredService<IInsurancePlanAppService>();
+
         /// <summary>
         /// Round-trips through a hidden field so the post knows which plan to update.
         /// </summary>

@@ -1,0 +1,13 @@
+using System;
+using System.Threading.Tasks;
+
+namespace gardenor.lims.booking.ApplicationContracts.InsurancePlan;
+
+public interface IInsurancePlanAppService
+{
+    Task<InsurancePlanDto> GetAsync(Guid id);
+
+    Task CreateAsync(CreateInsurancePlanDto input);
+
+    Task UpdateAsync(Guid id, InsurancePlanDto input);
+}
