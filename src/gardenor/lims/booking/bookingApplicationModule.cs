@@ -1,3 +1,8 @@
+using gardenor.lims.booking.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Volo.Abp;
 using Volo.Abp.Modularity;
 
 namespace gardenor.lims.booking;
@@ -8,4 +13,16 @@ namespace gardenor.lims.booking;
 [DependsOn(typeof(bookingApplicationContractsModule))]
 public class bookingApplicationModule : AbpModule
 {
+    public override void ConfigureServices(ServiceConfigurationContext context)
+    {
+        // The connection string is read when a context is made, so the program's final settings count.
+        context.Services.AddDbContext<bookingDbContext>((services, options) =>
+            options.UseSqlite(services.GetRequiredService<IConfiguration>().GetConnectionString("Default")));
+    }
+
+    public override void OnApplicationInitialization(ApplicationInitializationContext context)
+    {
+        using var scope = context.ServiceProvider.CreateScope();
+        scope.ServiceProvider.GetRequiredService<bookingDbContext>().Database.EnsureCreated();
+    }
 }

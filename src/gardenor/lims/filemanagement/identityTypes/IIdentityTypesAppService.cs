@@ -5,6 +5,8 @@ namespace gardenor.lims.filemanagement.identityTypes;
 
 public interface IIdentityTypesAppService
 {
+    Task<CreateUpdateIdentityTypeDto> GetAsync(int id);
+
     /// <summary>
     /// Creates an identity type when the DTO carries no id, else updates the type with that id.
     /// </summary>

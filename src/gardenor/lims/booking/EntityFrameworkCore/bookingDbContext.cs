@@ -1,0 +1,14 @@
+using gardenor.lims.filemanagement.identityTypes;
+using Microsoft.EntityFrameworkCore;
+
+namespace gardenor.lims.booking.EntityFrameworkCore;
+
+public class bookingDbContext : DbContext
+{
+    public bookingDbContext(DbContextOptions<bookingDbContext> options)
+        : base(options)
+    {
+    }
+
+    public DbSet<IdentityType> IdentityTypes { get; set; }
+}
