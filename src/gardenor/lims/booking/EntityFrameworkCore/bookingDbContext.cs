@@ -11,4 +11,6 @@ public class bookingDbContext : DbContext
     }
 
     public DbSet<IdentityType> IdentityTypes { get; set; }
+
+    public DbSet<ApplicationContracts.InsurancePlan.InsurancePlan> InsurancePlans { get; set; }
 }

@@ -7,7 +7,7 @@ public interface IInsurancePlanAppService
 {
     Task<InsurancePlanDto> GetAsync(Guid id);
 
-    Task CreateAsync(CreateInsurancePlanDto input);
+    Task CreateAsync(Guid insuranceCompanyId, CreateInsurancePlanDto input);
 
     Task UpdateAsync(Guid id, InsurancePlanDto input);
 }

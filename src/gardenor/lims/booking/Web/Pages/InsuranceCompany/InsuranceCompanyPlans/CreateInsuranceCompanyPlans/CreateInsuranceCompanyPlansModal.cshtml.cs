@@ -19,7 +19,7 @@ namespace gardenor.lims.booking.Web.Pages.InsuranceCompany.InsuranceCompanyPlans
     {
         private IInsurancePlanAppService InsurancePlanAppService => LazyServiceProvider.LazyGetRequiredService<IInsurancePlanAppService>();
 
-        [BindProperty]
+        [BindProperty(SupportsGet = true)]
         public Guid InsuranceCompanyId { get; set; }
         /// <summary>
         /// Initialized so the view can read InsurancePlan.Name before anything is posted; posted
@@ -35,9 +35,9 @@ namespace gardenor.lims.booking.Web.Pages.InsuranceCompany.InsuranceCompanyPlans
 		/// Named handler: a post reaches it only with handler=CreateInsurancePlanModal in the
 		/// request.
 		/// </summary>
-		public async Task<IActionResult> OnPostCreateInsurancePlanModalAsync(CreateInsuranceCompanyPlansModalModel model)
+		public async Task<IActionResult> OnPostCreateInsurancePlanModalAsync([BindNever] CreateInsuranceCompanyPlansModalModel model)
         {
-			await InsurancePlanAppService.CreateAsync(InsurancePlan);
+			await InsurancePlanAppService.CreateAsync(InsuranceCompanyId, InsurancePlan);
 			// Answers with an HTML fragment rather than a page; its close button dismisses it
 			// through Bootstrap.
 			return Content(GenerateMessageBox(L["InsurancePlan:AddedMessage"], "alert alert-success"));

@@ -20,9 +20,9 @@ namespace gardenor.lims.booking.Web.Pages.InsuranceCompany.InsuranceCompanyPlans
         /// <summary>
         /// Round-trips through a hidden field so the post knows which plan to update.
         /// </summary>
-        [BindProperty]
+        [BindProperty(SupportsGet = true)]
         public Guid InsurancePlanId { get; set; }
-        [BindProperty]
+        [BindProperty(SupportsGet = true)]
         public Guid InsuranceCompanyId { get; set; }
         [BindProperty]
         public InsurancePlanDto InsurancePlan { get; set; } = new();
@@ -36,7 +36,7 @@ namespace gardenor.lims.booking.Web.Pages.InsuranceCompany.InsuranceCompanyPlans
         /// Named handler: a post reaches it only with handler=EditInsurancePlanModal in the
         /// request.
         /// </summary>
-        public async Task<IActionResult> OnPostEditInsurancePlanModalAsync(EditInsuranceCompanyPlanModalModel model)
+        public async Task<IActionResult> OnPostEditInsurancePlanModalAsync([BindNever] EditInsuranceCompanyPlanModalModel model)
         {
 
             await InsurancePlanAppService.UpdateAsync(InsurancePlanId, InsurancePlan);
