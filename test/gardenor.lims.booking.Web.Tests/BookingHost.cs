@@ -34,13 +34,28 @@ public class BookingHost : WebApplicationFactory<Program>
 public static class FormPosting
 {
     /// <summary>
-    /// Opens the page, then posts the fields with its antiforgery token to its form's action, as the form does.
+    /// Opens the page, then posts the fields with its antiforgery token to its form's action (else to the
+    /// page), as the form does.
     /// </summary>
     public static async Task<HttpResponseMessage> PostFormAsync(this HttpClient client, string url, Dictionary<string, string> fields)
     {
         var page = await client.GetStringAsync(url);
         fields["__RequestVerificationToken"] = Regex.Match(page, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
-        var action = WebUtility.HtmlDecode(Regex.Match(page, "<form[^>]* action=\"([^\"]+)\"").Groups[1].Value);
-        return await client.PostAsync(action, new FormUrlEncodedContent(fields));
+        var action = Regex.Match(page, "<form[^>]* action=\"([^\"]+)\"");
+        return await client.PostAsync(action.Success ? WebUtility.HtmlDecode(action.Groups[1].Value) : url, new FormUrlEncodedContent(fields));
+    }
+
+    /// <summary>
+    /// A client that keeps its cookies and shows redirects, signed in as the user when one is named.
+    /// </summary>
+    public static async Task<HttpClient> ClientAsync(this BookingHost host, string userName = null)
+    {
+        var client = host.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+        if (userName != null)
+        {
+            await client.PostFormAsync("/Account/Login", new() { ["UserName"] = userName });
+        }
+
+        return client;
     }
 }

@@ -13,4 +13,6 @@ public class bookingDbContext : DbContext
     public DbSet<IdentityType> IdentityTypes { get; set; }
 
     public DbSet<ApplicationContracts.InsurancePlan.InsurancePlan> InsurancePlans { get; set; }
+
+    public DbSet<Reservation.Reservation> Reservations { get; set; }
 }

@@ -1,0 +1,10 @@
+using System;
+
+namespace gardenor.lims.booking.Reservation;
+
+public class Reservation
+{
+    public Guid Id { get; set; }
+
+    public DateTime ReservationDate { get; set; }
+}
