@@ -2,7 +2,6 @@
 // served here: cookie sign-in at /Account/Login for the users listed under "Users" in the host's
 // settings (a user name and the comma-separated permissions it holds; no passwords), and a policy
 // for each permission that [Authorize("...")] names.
-using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.Authorization;
