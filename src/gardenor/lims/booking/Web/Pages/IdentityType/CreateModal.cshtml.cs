@@ -27,7 +27,7 @@ namespace gardenor.lims.booking.Web.Pages.IdentityType
         /// </summary>
         public async Task<IActionResult> OnPostAsync()
         {
-            var result = await _IdentityTypesAppService.CreateUpdateAsync(createUpdateIdentityType);
+            await _IdentityTypesAppService.CreateUpdateAsync(createUpdateIdentityType);
             return NoContent();
         }
     }

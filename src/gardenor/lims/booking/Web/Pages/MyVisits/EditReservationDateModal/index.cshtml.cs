@@ -32,8 +32,7 @@ public class IndexModel: bookingPageModel
 
     public async Task OnGetAsync()
     {
-        UpdateReservationDto editReservationProperites = await ReservationAppService.GetUpdateReservationDtoByIdAsync(Id).ConfigureAwait(false);
-        EditingReservation = editReservationProperites;
+        EditingReservation = await ReservationAppService.GetUpdateReservationDtoByIdAsync(Id).ConfigureAwait(false);
     }
 
     /// <summary>
