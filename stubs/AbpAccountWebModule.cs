@@ -5,6 +5,7 @@
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using Volo.Abp.Modularity;
@@ -21,7 +22,7 @@ public class AbpAccountWebModule : AbpModule
         context.Services.AddAuthentication(CookieAuthenticationDefaults.AuthenticationScheme)
             .AddCookie(options => options.Events.OnRedirectToAccessDenied = redirect =>
             {
-                redirect.Response.StatusCode = 403;
+                redirect.Response.StatusCode = StatusCodes.Status403Forbidden;
                 return Task.CompletedTask;
             });
         context.Services.AddAuthorization();
